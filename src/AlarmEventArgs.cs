@@ -19,4 +19,9 @@ namespace DriverLibrary
             Message = message;
         }
     }
+
+    /// <summary>
+    /// 警報事件處理委派。
+    /// </summary>
+    public delegate void AlarmEventHandler(object sender, AlarmEventArgs e);
 }

@@ -1,7 +1,11 @@
+using System.Collections.Generic;
+
 namespace DriverLibrary
 {
 	public partial class ComponentBase
 	{
+		public static List<ComponentBase> collects = new List<ComponentBase>();
+
 		protected string _name;
 		protected bool _connected;
 

@@ -106,4 +106,6 @@ namespace DriverLibrary
             this.Value = value;
         }
     }
+
+    public delegate void SignalChangedEventHandler(object sender, SignalChangedEventArgs e);
 }

@@ -1,4 +1,3 @@
-using ZalleNia.Config;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,3 @@
-using ZalleNia.Config;
-
 namespace DriverLibrary.Interface
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using ZalleNia.Config;
 using System.Collections.Generic;
 
 namespace DriverLibrary.Interface
