@@ -29,6 +29,7 @@ namespace DriverLibrary
 
 		public override int Close()
 		{
+			Connected = false;
 			return 0;
 		}
 
@@ -43,8 +44,7 @@ namespace DriverLibrary
 
 		public override int Open()
 		{
-			// Open only flags the card connected; Initial and Close leave the flag as it is, so a
-			// closed card still reports Connected.
+			// Open flags the card connected and Close clears the flag; Initial leaves it as it is.
 			Connected = true;
 			return 0;
 		}

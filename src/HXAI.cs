@@ -34,10 +34,9 @@ namespace DriverLibrary
             // value as it was.
             set
             {
-                // Clamping applies only when both limits are nonzero and the maximum exceeds the
-                // minimum. With a minimum of 0, values pass through unchanged; for example, with
-                // limits 0 and 8149, setting 9000 stores 9000.
-                if (MaxValue != 0 && MinValue != 0 && MaxValue > MinValue)
+                // Clamping applies when the maximum is nonzero and exceeds the minimum, a minimum
+                // of 0 included; for example, with limits 0 and 8149, setting 9000 stores 8149.
+                if (MaxValue != 0 && MaxValue > MinValue)
                 {
                     if (value < MinValue)
                     {
@@ -79,8 +78,8 @@ namespace DriverLibrary
         {
             CardId = 0;
             Name = string.Empty;
-            // The limits are set before Value, so the assignment on the next line sees them. The
-            // minimum of 0 leaves clamping off.
+            // The limits are set before Value, so the assignment on the next line sees them and
+            // clamps within 0..8149.
             MaxValue = 8149f;
             MinValue = 0;
             Value = SignalIndex = 0;

@@ -150,9 +150,8 @@ namespace DriverLibrary
                 if (str.Length > 0 && str.Contains("{") && str.Contains("}"))
                 {
                     var leftIndex = str.IndexOf("{");
-                    // Takes the first "}", so text with a nested object is cut at the inner brace
-                    // and deserialization fails, giving null.
-                    var rightIndex = str.IndexOf("}");
+                    // Takes the last "}", so an object with nested objects is cut out whole.
+                    var rightIndex = str.LastIndexOf("}");
                     var jsonStr = str.Substring(leftIndex, rightIndex - leftIndex + 1);
                     tInstance = JsonConvert.DeserializeObject<T>(jsonStr);
 
