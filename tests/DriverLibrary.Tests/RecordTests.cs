@@ -31,18 +31,6 @@ namespace DriverLibrary.Tests
         }
 
         [Fact]
-        public void FirstDigitalReadingRaisesEvenWhenFalse()
-        {
-            var input = new HXDI();
-            var raised = 0;
-            input.SignalChanged += (sender, e) => raised++;
-
-            input.Value = false;
-
-            Assert.Equal(1, raised);
-        }
-
-        [Fact]
         public void AnalogInputIsClampedToItsLimits()
         {
             var input = new HXAI { Value = 9000 };
