@@ -225,14 +225,7 @@ namespace DriverLibrary
             // Output is the axis id, max speed, max acceleration, max deceleration and home speed,
             // each prefixed by an underscore, e.g. axis 2 with speeds 100, 500, 500 and home speed
             // 10 gives "_2_100_500_500_10".
-            return string.Format("_{0}_{1}_{2}_{3}_{4}", new object[]
-			{
-				this.AxisId,
-				this.MoveParam.MaxSpeed,
-				this.MoveParam.MaxAcc,
-				this.MoveParam.MaxDec,
-				this.HomeParam.HomeVm
-			});
+            return string.Format("_{0}_{1}_{2}_{3}_{4}", this.AxisId, this.MoveParam.MaxSpeed, this.MoveParam.MaxAcc, this.MoveParam.MaxDec, this.HomeParam.HomeVm);
         }
     }
 
