@@ -145,7 +145,6 @@ namespace DriverLibrary
         {
             try
             {
-                T tInstance = null;
                 // A null string throws here and is caught below, so it returns null as well.
                 if (str.Length > 0 && str.Contains("{") && str.Contains("}"))
                 {
@@ -153,9 +152,7 @@ namespace DriverLibrary
                     // Takes the last "}", so an object with nested objects is cut out whole.
                     var rightIndex = str.LastIndexOf("}");
                     var jsonStr = str.Substring(leftIndex, rightIndex - leftIndex + 1);
-                    tInstance = JsonConvert.DeserializeObject<T>(jsonStr);
-
-                    return tInstance;
+                    return JsonConvert.DeserializeObject<T>(jsonStr);
                 }
                 return null;
             }
