@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 namespace DriverLibrary
 {
     /// <summary>
@@ -17,25 +15,21 @@ namespace DriverLibrary
         /// Lifecycle calls succeed with 0 and touch no hardware, so a driver without a setup step
         /// needs no override.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int Initial()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int Open()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int Close()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Dispose()
         {
         }
@@ -44,77 +38,34 @@ namespace DriverLibrary
         /// Holds the tips this device drives. It stays null until assigned, because the base never
         /// creates it.
         /// </summary>
-        public ObservableCollection<HXTip> TipsCollect
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.tipsCollect;
-            }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-                this.tipsCollect = value;
-            }
-        }
+        public ObservableCollection<HXTip> TipsCollect { get; set; }
 
         /// <summary>
         /// Axes for this device. Like TipsCollect, it stays null until a caller sets it.
         /// </summary>
-        public ObservableCollection<HXAxis> AxisCollect
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.axisCollect;
-            }
-
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-                this.axisCollect = value;
-            }
-        }
+        public ObservableCollection<HXAxis> AxisCollect { get; set; }
 
         /// <summary>
         /// Stored only. No method in this base reads it, so any limit it sets comes from overrides
         /// or callers.
         /// </summary>
-        public float DispenseFinishedPressureMax
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.dispenseFinishedPressureMax;
-            }
+        public float DispenseFinishedPressureMax { get; set; }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set
-            {
-                this.dispenseFinishedPressureMax = value;
-            }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeAll()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeAllArm()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Home(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Home(List<HXTip> hXTips)
         {
             return 0;
@@ -124,7 +75,6 @@ namespace DriverLibrary
         /// Single-tip aspirate. isAir and aspirateChk default to false, so a plain call asks for a
         /// liquid draw without checks.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Aspirate(out AlarmCodeType alarmCode, HXTip hXTip, float volume, bool isAir = false, bool aspirateChk = false)
         {
             // No alarm and return 0 mean success. Overrides must assign alarmCode on every path,
@@ -137,14 +87,12 @@ namespace DriverLibrary
         /// Follow-up variant. It takes the speed, distance and sectional area that an override can
         /// use to track the liquid surface during the draw.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Aspirate(out AlarmCodeType alarmCode, HXTip hXTip, float volume, bool isFollowup, float followupSpeed, float followupDistance, float sectionalArea, bool isAir = false, bool aspirateChk = false)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Aspirate(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, float[] volumes, bool isAir = false, bool aspirateChk = false)
         {
             // Per-tip results are sized to the tip list: 3 tips give 3 entries, each
@@ -154,7 +102,6 @@ namespace DriverLibrary
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Aspirate(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, float[] volumes, bool isFollowup, float followupSpeed, float followupDistance, float sectionalArea, bool isAir = false, bool aspirateChk = false)
         {
             alarmCode = ((hXTips == null) ? new AlarmCodeType[0] : new AlarmCodeType[hXTips.Count]);
@@ -165,14 +112,12 @@ namespace DriverLibrary
         /// Variant carrying its own speed, accel and decel for this one aspirate. SetVelocity sets
         /// these values separately.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Aspirate(out AlarmCodeType alarmCode, HXTip hXTip, float volume, float speed, float accel, float decel, bool isAir = false, bool aspirateChk = false)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int CheckTipIsMounted(HXTip hXTip, out bool check)
         {
             // Defaults to "not mounted" with success code 0. Code that mounts a tip only when
@@ -181,7 +126,6 @@ namespace DriverLibrary
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int CheckTipIsMounted(List<HXTip> hXTips, out bool[] check)
         {
             // Every tip reads as not mounted (false) by default, one entry per tip. A null list
@@ -193,66 +137,56 @@ namespace DriverLibrary
         /// <summary>
         /// suckbackVolume 0 requests no suck-back by default.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Dispense(out AlarmCodeType alarmCode, HXTip hXTip, float volume, float suckbackVolume = 0f, bool isSOPAReset = false)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Dispense(out AlarmCodeType alarmCode, HXTip hXTip, float volume, bool isFollowup, float followupSpeed, float followupDistance, float sectionalArea, float suckbackVolume = 0f, bool isSOPAReset = false)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Dispense(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, float[] volumes, float[] suckbackVolumes = null, bool isSOPAReset = false)
         {
             alarmCode = ((hXTips == null) ? new AlarmCodeType[0] : new AlarmCodeType[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Dispense(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, float[] volumes, bool isFollowup, float followupSpeed, float followupDistance, float sectionalArea, float[] suckbackVolumes = null, bool isSOPAReset = false)
         {
             alarmCode = ((hXTips == null) ? new AlarmCodeType[0] : new AlarmCodeType[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MountDiti(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MountDiti(List<HXTip> hXTips)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int DropDiti(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int DropDiti(List<HXTip> hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetAirPressureValue(HXTip hXTip, out float value)
         {
             value = 0f;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetAirPressureValue(List<HXTip> hXTips, out float[] value)
         {
             // One zero reading per tip, or an empty array for a null list. The float array's
@@ -262,61 +196,52 @@ namespace DriverLibrary
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SetTipParam(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SOPALiqDet(out AlarmCodeType alarmCode, HXTip hXTip, int delaytimeAfterMove = 200, int coefficient = 10, bool isExistLiquidInTip = false, Func<object> func = null)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SOPALiqDet(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, int delaytimeAfterMove = 200, int coefficient = 10, bool isExistLiquidInTip = false, List<Func<object>> funcs = null)
         {
             alarmCode = ((hXTips == null) ? new AlarmCodeType[0] : new AlarmCodeType[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SOPALiqDet(out AlarmCodeType alarmCode, HXTip hXTip, float movetoSpeed, float detSpeed, float startPos, float maxPos, bool isMicroVol = true, int delaytimeAfterMove = 200, int coefficient = 10, bool isExistLiquidInTip = false, Func<object> func = null)
         {
             alarmCode = AlarmCodeType.None;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SOPALiqDet(out AlarmCodeType[] alarmCode, List<HXTip> hXTips, float movetoSpeed, float detSpeed, float[] startPos, float[] maxPos, bool isMicroVol = true, int delaytimeAfterMove = 200, int coefficient = 10, bool isExistLiquidInTip = false, List<Func<object>> funcs = null)
         {
             alarmCode = ((hXTips == null) ? new AlarmCodeType[0] : new AlarmCodeType[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetLiquidLevelValue(HXTip hXTip, out float value)
         {
             value = 0f;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetLiquidLevelValue(List<HXTip> hXTips, out float[] value)
         {
             value = ((hXTips == null) ? new float[0] : new float[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SetVelocity(HXTip hXTip, float speed, float accel, float decel)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SetVelocity(HXTip hXTip, float speedAspirate, float accelAspirate, float decelAspirate, float speedDispense, float accelDispense, float decelDispense)
         {
             return 0;
@@ -326,57 +251,48 @@ namespace DriverLibrary
         /// Thresholds pair with their flags. A threshold only matters to an override when its check
         /// flag is true.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SetAspirateCheckParam(HXTip hXTip, bool isCheckEmpty, bool isCheckBlock, bool isCheckFoam, float emptyThreshhold, float blockThreshhold, float foamThreshhold)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int SetDispenseCheckParam(HXTip hXTip, bool isCheckEmpty, bool isCheckBlock, float emptyThreshhold, float blockThreshhold)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetLiquidPos(HXTip hXTip, out float value)
         {
             value = 0f;
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int GetLiquidPos(List<HXTip> hXTips, out float[] value)
         {
             value = ((hXTips == null) ? new float[0] : new float[hXTips.Count]);
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Stop(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int Stop(List<HXTip> hXTips)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeX(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeY(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeY(List<HXTip> hXTips)
         {
             return 0;
@@ -385,103 +301,86 @@ namespace DriverLibrary
         /// <summary>
         /// speedRatio defaults to 100, which every move overload here also uses as its default.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsX(HXTip hXTip, float position, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsY(HXTip hXTip, float position, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsY(List<HXTip> hXTips, float[] positionArray, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsXY(HXTip hXTip, float positionX, float positionY, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveRelativeY(HXTip hXTip, float distance, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveRelativeY(List<HXTip> hXTips, float[] distanceArray, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int StopMoveX(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int StopMoveY(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int StopMoveY(List<HXTip> hXTips)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeZ(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeZ(List<HXTip> hXTips)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsZ(HXTip hXTip, float position, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveAbsZ(List<HXTip> hXTips, float[] positionArray, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveRelativeZ(HXTip hXTip, float distance, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveRelativeZ(List<HXTip> hXTips, float[] distanceArray, int speedRatio = 100)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int StopMoveZ(HXTip hXTip)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int StopMoveZ(List<HXTip> hXTips)
         {
             return 0;
@@ -491,13 +390,11 @@ namespace DriverLibrary
         /// powerRatio defaults to 80, while both speed ratios default to 100. safePos defaults to
         /// 0.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int LoadTip(HXTip hXTip, int speedRatio = 100, int speedRatio2 = 100, int powerRatio = 80, float safePos = 0f)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int LoadTip(List<HXTip> hXTips, int speedRatio = 100, int speedRatio2 = 100, int powerRatio = 80, float safePos = 0f)
         {
             return 0;
@@ -506,25 +403,21 @@ namespace DriverLibrary
         /// <summary>
         /// Overload with an explicit target position. It has no powerRatio parameter.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int LoadTip(HXTip hXTip, float position, int speedRatio = 100, int speedRatio2 = 100, float safePos = 0f)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int LoadTip(List<HXTip> hXTips, float[] positionArray, int speedRatio = 100, int speedRatio2 = 100, float safePos = 0f)
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int HomeSeparationDistance()
         {
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveSeparationDistance(float distance, int speedRatio = 100)
         {
             return 0;
@@ -534,7 +427,6 @@ namespace DriverLibrary
         /// Takes a start position plus per-gap distances, unlike the single-distance overload
         /// above.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int MoveSeparationDistance(float startPos, float[] distance, int speedRatio = 100)
         {
             return 0;
@@ -544,7 +436,6 @@ namespace DriverLibrary
         /// Checks Z targets for the listed tips and reports unsafe tip ids plus an optional
         /// adjusted target set.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int CheckSafeMoveZ(List<HXTip> hXTips, float[] positionArray, out bool check, out List<int> unsafeTipId, out bool isCanAdjust, out float[] positionArrayAdjust)
         {
             // The default reports the move as not safe (check false) and not adjustable, while
@@ -562,15 +453,6 @@ namespace DriverLibrary
             isCanAdjust = false;
             return 0;
         }
-
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ObservableCollection<HXTip> tipsCollect;
-
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ObservableCollection<HXAxis> axisCollect;
-
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private float dispenseFinishedPressureMax;
 
         /// <summary>
         /// Public field with no default, null until assigned. MoveSeparationDistance takes its own
