@@ -176,7 +176,7 @@ namespace DriverLibrary
             return 0;
         }
 
-        public virtual int DropDiti(List<HXTip> hXTip)
+        public virtual int DropDiti(List<HXTip> hXTips)
         {
             return 0;
         }
