@@ -1,6 +1,4 @@
-using Newtonsoft.Json;
 using System;
-
 
 namespace DriverLibrary
 {

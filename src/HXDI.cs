@@ -1,12 +1,5 @@
 using System.ComponentModel;
-
-using System.Diagnostics.CodeAnalysis;
-using System.Xml.Serialization;
 using System;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json.Serialization;
-using System.Linq.Expressions;
 
 namespace DriverLibrary
 {

@@ -1,7 +1,4 @@
-using Newtonsoft.Json;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
-using System.Runtime;
 
 namespace DriverLibrary
 {

@@ -1,6 +1,4 @@
-using Newtonsoft.Json.Linq;
 using System.ComponentModel;
-using Newtonsoft.Json;
 
 namespace DriverLibrary
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using DriverLibrary;
 using System.ComponentModel;
-using Newtonsoft.Json;
 
 namespace DriverLibrary
 {

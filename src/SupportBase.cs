@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Timers;
-using DriverLibrary;
 using DriverLibrary.Interface;
  
 namespace DriverLibrary    // 定义命名空间  
